@@ -7,17 +7,15 @@ namespace FENLEVIA.UserClient
         [UserScopedSetting()]
         public string UserName
         {
-            get { return accountName; }
-            set { accountName = value; }
+            get { return (string)this["UserName"]; }
+            set { this["UserName"] = value; }
         }
         [UserScopedSetting()]
         public string Password
         {
-            get { return password; }
-            set { password = value; }
+            get { return (string)this["Password"]; }
+            set { this["Password"] = value; }
         }
-        private string accountName;
-        private string password;
     }
 
     public class ResponseCategory
