@@ -81,6 +81,7 @@ class HttpHelper
             var resp = req.GetResponse();
             var streamReader = new StreamReader(resp.GetResponseStream(), Encoding.GetEncoding("gb2312"));
             string source = streamReader.ReadToEnd();
+            streamReader.Close();
             return source;
         }
         catch

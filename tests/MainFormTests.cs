@@ -19,9 +19,13 @@ namespace FENLEVIA.UserClient.Tests
         }
 
         [Fact]
-        public void Search_ListsProjectsContainingKey_AndAsksForAnEmptyKey()
+        public void Search_ListsProjectsContainingKey_AfterAFailedFirstLoad_AndAsksForAnEmptyKey()
         {
-            mainForm main = OpenMain();
+            Assert.Empty(LogIn());
+            mainForm.UserInfo.Token = "expired";
+            mainForm main = null;
+            Assert.Equal(new[] { "token无效，请重新登陆" }, Answer(() => { main = new mainForm(); main.Show(); }));
+            Assert.Empty(LogIn());
             Get<TextBox>(main, "txtKey").Text = "alpha";
             Click(main, "btnSearch");
             Assert.Equal(new[] { "Alpha", "Alphabet" }, Projects(main));
@@ -42,6 +46,8 @@ namespace FENLEVIA.UserClient.Tests
         public void TakeNumbers_AddsRows_UntilTheAccountsMaximum()
         {
             mainForm main = OpenMain();
+            Get<TextBox>(main, "txtNum").Text = "";
+            Assert.Equal(new[] { "请输入获取数量" }, Answer(() => Click(main, "btnGetPhone")));
             Assert.Empty(TakeNumbers(main, 2));
             Assert.All(Get<ListView>(main, "lvMain").Items.Cast<ListViewItem>(), i => Assert.Matches(@"^\d{11}$", i.SubItems[1].Text));
             Assert.Equal("获取短信中", Get<ListView>(main, "lvMain").Items[1].SubItems[3].Text);
@@ -61,6 +67,12 @@ namespace FENLEVIA.UserClient.Tests
             ListView list = ReceiveCodes(main);
             Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.Matches(@"^【Alpha】验证码\d{6}，5分钟内有效$", i.SubItems[2].Text));
             Assert.Equal("|余额：18.00", RefreshBalance(main));
+            TakeNumbers(main, 1);
+            new System.Net.WebClient().UploadString("http://localhost:8090/DevApi/loginIn", "name=demo&password=demo123");
+            mainForm.Config.LastSecond = 300;
+            Click(main, "btnGetSms");
+            WaitFor(() => main.Controls.OfType<StatusStrip>().Single().Items["tss4"].Text == "|短信获取完毕");
+            Assert.Equal(new[] { "", "获取验证码失败：token无效，请重新登陆" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(2).Select(i => i.Text));
         }
 
         [Fact]
@@ -89,6 +101,18 @@ namespace FENLEVIA.UserClient.Tests
             Answer(() => MenuItem(main, "AddBlackPhone").PerformClick());
             TakeNumbers(main, 1);
             Assert.DoesNotContain(Numbers(main).Single(), new[] { first, second });
+            TakeNumbers(main, 2);
+            mainForm.Config.TimerSecond = 300;
+            Click(main, "btnGetSms");
+            WaitFor(() => Get<ListView>(main, "lvMain").Items[1].SubItems[3].Text == "第1次自动获取验证码");
+            Get<ListView>(main, "lvMain").Items[0].Selected = true;
+            Answer(() => Click(main, "btnAddBlack"));
+            WaitFor(() => main.Controls.OfType<StatusStrip>().Single().Items["tss4"].Text == "|短信获取完毕");
+            Assert.Equal("获取验证码成功", Get<ListView>(main, "lvMain").Items.Cast<ListViewItem>().Single().SubItems[3].Text);
+            Get<TextBox>(main, "txtKey").Text = "zzz";
+            Click(main, "btnSearch");
+            Get<ListView>(main, "lvMain").Items[0].Selected = true;
+            Assert.Equal(new[] { "请选择要添加黑名单的项目" }, Answer(() => Click(main, "btnAddBlack")));
         }
 
         [Fact]

@@ -22,6 +22,7 @@ namespace FENLEVIA.UserClient.Tests
 
         protected UiTest()
         {
+            Control.CheckForIllegalCrossThreadCalls = true;//跨线程操作控件时抛出异常
             this.StartServer(json => json);
         }
 
@@ -74,9 +75,15 @@ namespace FENLEVIA.UserClient.Tests
                 }
             };
             timer.Start();
-            act();
-            Pump(200);
-            timer.Dispose();
+            try
+            {
+                act();
+                Pump(200);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
             return texts;
         }
 
